@@ -1,0 +1,5 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+public class CachedReportDocument : ReportClass
+{
+}

@@ -1,0 +1,5 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+public class CachedReportDocument2 : ReportClass
+{
+}

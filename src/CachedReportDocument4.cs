@@ -1,0 +1,5 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+public class CachedReportDocument4 : ReportClass
+{
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+public sealed class ChildFormTwo : System.Windows.Forms.Form
+{
+	public ChildFormTwo()
+	{
+		InitializeComponent();
+		this.Size=new Size(MainForm.SavedPanelWidth,MainForm.SavedPanelHeight);
+	}
+
+	#region Windows Form Designer generated code
+	private void InitializeComponent()
+	{
+		this.SuspendLayout();
+		// 
+		// ChildFormTwo
+		// 
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		this.ClientSize = new System.Drawing.Size(600, 400);
+		this.Name = "ChildFormTwo";
+		this.Text = "Kurumsal Müşteri";
+		this.ResumeLayout(false);
+	}
+	#endregion
+}

@@ -1,0 +1,14 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+internal sealed class ErrorLogger
+{
+	/// <summary>
+	/// Appends the time, the title and the text to Hata.log beside the exe.
+	/// </summary>
+	public static void tf(string text,string title,string time)
+	{
+		File.AppendAllText(Path.Combine(Application.StartupPath,"Hata.log"),time+" "+title+Environment.NewLine+text+Environment.NewLine);
+	}
+}

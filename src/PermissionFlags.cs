@@ -1,0 +1,31 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Read once from Settings_GARNEMEX.ini beside the exe; a screen is granted when its key is "true".
+/// </summary>
+internal sealed class PermissionFlags
+{
+	[DllImport("kernel32")]
+	private static extern int GetPrivateProfileString(string section, string key, string strDef, StringBuilder retVal, int size, string filePath);
+
+	public static bool ajp=ReadSetting("MusteriIslemleri")=="true";
+	public static bool ajq=ReadSetting("KurumsalMusteri")=="true";
+	public static bool ajr=ReadSetting("KargoSirketi")=="true";
+	public static bool ajs=ReadSetting("Pazarlama")=="true";
+	public static bool ajt=ReadSetting("ArayuzAyari")=="true";
+	public static bool aju=ReadSetting("Urun")=="true";
+	public static bool ajv=ReadSetting("KaraListe")=="true";
+	public static bool ajw=ReadSetting("Raporlar")=="true";
+	public static string ajx=ReadSetting("YaziTipi");
+	public static string ajy=ReadSetting("YaziTipiAktif");
+
+	public static string ReadSetting(string key)
+	{
+		StringBuilder value=new StringBuilder(255);
+		GetPrivateProfileString("Settings_GARNEMEX",key,string.Empty,value,255,Application.StartupPath+@"\Settings_GARNEMEX.ini");
+		return value.ToString();
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+/// <summary>
+/// The program's hidden strings. They are not decoded here, so there is nothing to return.
+/// </summary>
+internal sealed class ResourceStrings
+{
+	public static string abp(int id)
+	{
+		throw new NotSupportedException("Gizli metin okunamadı: "+id);
+	}
+}
