@@ -1,0 +1,15 @@
+CREATE TABLE Sube (
+	SubeId INT NOT NULL PRIMARY KEY,
+	SubeAd NVARCHAR(100)
+);
+
+CREATE TABLE Cagri (
+	Aciklama NVARCHAR(255),
+	Plaka NVARCHAR(20),
+	Tonaj DECIMAL(10,2),
+	Cikis NVARCHAR(100),
+	Satici NVARCHAR(100),
+	Musteri NVARCHAR(100),
+	Saat NVARCHAR(8),
+	Tarih DATE
+);
