@@ -53,7 +53,8 @@ static class TdsServer
 					}
 					else if (type == 1)
 					{
-						Execute(connection, Ucs2(message, AllHeadersLength(message), message.Length - AllHeadersLength(message)), new List<string[]>(), reply);
+						int headers = AllHeadersLength(message);
+						Execute(connection, Ucs2(message, headers, message.Length - headers), new List<string[]>(), reply);
 					}
 					else if (type == 3)
 					{
