@@ -95,7 +95,8 @@ public class ProgramTests : IDisposable
 
 	string NewLog()
 	{
-		return File.Exists(LogFile) ? File.ReadAllText(LogFile).Substring((int)logStart) : string.Empty;
+		byte[] log = File.Exists(LogFile) ? File.ReadAllBytes(LogFile) : new byte[0];
+		return Encoding.UTF8.GetString(log, (int)logStart, log.Length - (int)logStart);
 	}
 
 	static void SavePassword(string password)
