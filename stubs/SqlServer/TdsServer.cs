@@ -155,7 +155,8 @@ static class TdsServer
 					do
 					{
 						long rows = 0;
-						if (reader.FieldCount > 0)
+						bool hasColumns = reader.FieldCount > 0;
+						if (hasColumns)
 						{
 							reply.WriteByte(0x81);
 							U16(reply, reader.FieldCount);
@@ -176,7 +177,7 @@ static class TdsServer
 							}
 						}
 						more = reader.NextResult();
-						Done(reply, more ? 0x11 : 0x10, reader.FieldCount > 0 || more ? rows : reader.RecordsAffected);
+						Done(reply, more ? 0x11 : 0x10, hasColumns || more ? rows : reader.RecordsAffected);
 					}
 					while (more);
 				}
