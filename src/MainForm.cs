@@ -79,8 +79,13 @@ public sealed class MainForm : Form
             if (PermissionFlags.ajv)
             {
                 // Child forms must have TopLevel set to false before they can be added to a panel;
-                // adding a top-level form there throws. Clearing first keeps only one screen in
-                // the panel. CurrentView records the screen so a resize can rebuild it.
+                // adding a top-level form there throws. Disposing and clearing the old screen first
+                // keeps only one screen in the panel. CurrentView records the screen so a resize can
+                // rebuild it.
+                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    ContentPanel.Controls[i].Dispose();
+                }
                 ContentPanel.Controls.Clear();
                 ChildFormOne frm1 = new ChildFormOne();
                 frm1.TopLevel = false;
@@ -106,6 +111,10 @@ public sealed class MainForm : Form
     {
         try
         {
+            for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                ContentPanel.Controls[i].Dispose();
+            }
             ContentPanel.Controls.Clear();
             ChildFormNine frm1 = new ChildFormNine();
             frm1.TopLevel = false;
@@ -125,6 +134,10 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajp)
             {
+                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    ContentPanel.Controls[i].Dispose();
+                }
                 ContentPanel.Controls.Clear();
                 ChildFormEight frm1 = new ChildFormEight();
                 frm1.TopLevel = false;
@@ -155,15 +168,17 @@ public sealed class MainForm : Form
     {
         try
         {
-            SqlConnection sqlcon = new SqlConnection(ConnectionStringProvider.abz());
-            sqlcon.Open();
-            SqlCommand cmd = new SqlCommand("SELECT * FROM Sube WHERE SubeId=1", sqlcon);
-            SqlDataReader dr = cmd.ExecuteReader();
-            while (dr.Read())
+            using (SqlConnection sqlcon = new SqlConnection(ConnectionStringProvider.abz()))
             {
-                this.Text = Text + " / " + dr["SubeAd"].ToString();
+                sqlcon.Open();
+                SqlCommand cmd = new SqlCommand("SELECT * FROM Sube WHERE SubeId=1", sqlcon);
+                SqlDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    this.Text = Text + " / " + dr["SubeAd"].ToString();
+                }
+                sqlcon.Close();
             }
-            sqlcon.Close();
         }
         catch (Exception exc)
         {
@@ -287,6 +302,10 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajq)
             {
+                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    ContentPanel.Controls[i].Dispose();
+                }
                 ContentPanel.Controls.Clear();
                 ChildFormTwo frm1 = new ChildFormTwo();
                 frm1.TopLevel = false;
@@ -337,6 +356,10 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajr)
             {
+                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    ContentPanel.Controls[i].Dispose();
+                }
                 ContentPanel.Controls.Clear();
                 SecondScreenForm frm1 = new SecondScreenForm();
                 frm1.TopLevel = false;
@@ -454,6 +477,10 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.aju)
             {
+                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    ContentPanel.Controls[i].Dispose();
+                }
                 ContentPanel.Controls.Clear();
                 ChildFormFive frm1 = new ChildFormFive();
                 frm1.TopLevel = false;

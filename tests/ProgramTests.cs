@@ -250,6 +250,7 @@ public class ProgramTests : IDisposable
 		Assert.Equal(new System.Drawing.Size(780, 450), main.ContentPanel.Size);
 		Control after = main.ContentPanel.Controls.Cast<Control>().Single();
 		Assert.NotSame(before, after);
+		Assert.True(before.IsDisposed);
 		Assert.IsType<ChildFormOne>(after);
 		Assert.Equal(main.ContentPanel.Size, after.Size);
 	}
