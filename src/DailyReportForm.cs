@@ -30,23 +30,23 @@ public sealed class DailyReportForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz());
-			myConnection.Open();
-			// The date is built without zero padding, e.g. 2024-3-5, so the database's date
-			// parsing must accept this form. Only rows whose Tarih equals that date are returned.
-			SqlCommand myCommand=new SqlCommand("Select Aciklama,Plaka,Tonaj,Cikis,Satici,Musteri,Saat from Cagri where Tarih = '"+ReportDate.Year+"-"+ReportDate.Month+"-"+ReportDate.Day+"'",myConnection);
-			SqlDataAdapter myAdapter=new SqlDataAdapter (myCommand);
+			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
+			{
+				myConnection.Open();
+				// The date is built without zero padding, e.g. 2024-3-5, so the database's date
+				// parsing must accept this form. Only rows whose Tarih equals that date are returned.
+				SqlCommand myCommand=new SqlCommand("Select Aciklama,Plaka,Tonaj,Cikis,Satici,Musteri,Saat from Cagri where Tarih = '"+ReportDate.Year+"-"+ReportDate.Month+"-"+ReportDate.Day+"'",myConnection);
+				SqlDataAdapter myAdapter=new SqlDataAdapter (myCommand);
 
-			ReportDataSet myDataSet= new ReportDataSet();
-			// The table name "Table1" must match the table the Rapor2.rpt layout is bound to.
-			myAdapter.Fill(myDataSet,"Table1");
+				ReportDataSet myDataSet= new ReportDataSet();
+				// The table name "Table1" must match the table the Rapor2.rpt layout is bound to.
+				myAdapter.Fill(myDataSet,"Table1");
 
-			MyReport.Load(Application.StartupPath+@"\Rapor2.rpt");
-			MyReport.SetDataSource(myDataSet);
-			raporGorunumu.ReportSource=MyReport;
-			// This is reached only on success; if an earlier step throws, the connection stays
-			// open.
-			myConnection.Close();
+				MyReport.Load(Application.StartupPath+@"\Rapor2.rpt");
+				MyReport.SetDataSource(myDataSet);
+				raporGorunumu.ReportSource=MyReport;
+				myConnection.Close();
+			}
 				
 			}
 			catch(Exception ex)
@@ -56,14 +56,14 @@ public sealed class DailyReportForm : System.Windows.Forms.Form
 	}
 	
 	/// <summary>
-	/// The report is disposed when the form closes; errors here are ignored so closing is never
-	/// blocked.
+	/// The report is closed and disposed when the form closes; errors here are ignored so closing
+	/// is never blocked.
 	/// </summary>
 	private void Raporlar_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 	{
 		try
 		{
-			MyReport.Clone();
+			MyReport.Close();
 			MyReport.Dispose();
 		}
 		catch(Exception)

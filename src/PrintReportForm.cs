@@ -125,32 +125,34 @@ public sealed class PrintReportForm : Form
 	{
 	try
 	{
-		SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz());
-		myConnection.Open();
-		SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih", myConnection);
-		myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
-		myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
-		SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
+		using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
+		{
+			myConnection.Open();
+			SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih", myConnection);
+			myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
+			myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
+			SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
 
-		ReportDataSet myDataSet= new ReportDataSet();
-		Report.Load(Application.StartupPath+@"\Rapor.rpt");
-		myAdapter.Fill(myDataSet,"Table1");
+			ReportDataSet myDataSet= new ReportDataSet();
+			Report.Load(Application.StartupPath+@"\Rapor.rpt");
+			myAdapter.Fill(myDataSet,"Table1");
 
-		// The same query and parameters run again, so Table2 for the subreport holds the same rows
-		// as Table1.
-		myCommand.CommandText="Select * from Cagri Where Plaka=@plaka And Tarih=@tarih";
-		myCommand.Connection=myConnection;
-		ReportDataSet myDataSet2= new ReportDataSet();
-		myAdapter.Fill(myDataSet2,"Table2");
+			// The same query and parameters run again, so Table2 for the subreport holds the same rows
+			// as Table1.
+			myCommand.CommandText="Select * from Cagri Where Plaka=@plaka And Tarih=@tarih";
+			myCommand.Connection=myConnection;
+			ReportDataSet myDataSet2= new ReportDataSet();
+			myAdapter.Fill(myDataSet2,"Table2");
 		
-		Report.SetDataSource(myDataSet);
-		// The report must have at least one subreport, or indexing Subreports[0] throws.
-		Report.Subreports[0].SetDataSource(myDataSet2);
-		rapor.ReportSource=Report;
-		Report.PrintOptions.PrinterName=RepYazici.ToString();
-		// One copy, no collation, with 0 and 0 as the page range.
-		Report.PrintToPrinter(1,false,0,0);
-		myConnection.Close();
+			Report.SetDataSource(myDataSet);
+			// The report must have at least one subreport, or indexing Subreports[0] throws.
+			Report.Subreports[0].SetDataSource(myDataSet2);
+			rapor.ReportSource=Report;
+			Report.PrintOptions.PrinterName=RepYazici.ToString();
+			// One copy, no collation, with 0 and 0 as the page range.
+			Report.PrintToPrinter(1,false,0,0);
+			myConnection.Close();
+		}
 	}
 	catch(Exception ex)
 	{
@@ -166,48 +168,52 @@ public sealed class PrintReportForm : Form
 	{
 		try
 		{
-			SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz());
-			myConnection.Open();
-			SqlCommand myListCommand=new SqlCommand(ResourceStrings.abp(-358115711),myConnection);
-			SqlDataReader myReader=myListCommand.ExecuteReader();
-			while(myReader.Read())
+			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
 			{
-				SqlConnection myPrintConnection=new SqlConnection(ConnectionStringProvider.abz());
-				myPrintConnection.Open();
-				SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih",myPrintConnection);
-				myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
-				myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
-				SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
-
-				ReportDataSet myDataSet= new ReportDataSet();
-				Report.Load(Application.StartupPath+@"\Rapor.rpt");
-				myAdapter.Fill(myDataSet, "Table1");
-
-				// These values are spliced into the SQL text, so each must go through
-				// EscapeSqlLiteral; it doubles quotes, turning O'Neil into O''Neil.
-				string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterName),"' And Tarih='",EscapeSqlLiteral(filterValue),ResourceStrings.abp(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.abp(-358115779)].ToString()),ResourceStrings.abp(-358111581)};
-				string myQuery2=string.Concat(query2);
-				myCommand.CommandText=myQuery2;
-				myCommand.Connection=myPrintConnection;
-				ReportDataSet myDataSet2=new ReportDataSet();
-				myAdapter.Fill(myDataSet2,"Table2");
-			
-				// Customers with no matching rows are skipped, so nothing is printed for them.
-				if(myDataSet2.awn().axc()!=0)
+				myConnection.Open();
+				SqlCommand myListCommand=new SqlCommand(ResourceStrings.abp(-358115711),myConnection);
+				SqlDataReader myReader=myListCommand.ExecuteReader();
+				while(myReader.Read())
 				{
-					Report.SetDataSource(myDataSet);
-					Report.Subreports[0].SetDataSource(myDataSet2);
-					rapor.ReportSource=Report;
-					// The printer name comes from the current list row, not from RaporlarYazici.
-					Report.PrintOptions.PrinterName=myReader[ResourceStrings.abp(-358115786)].ToString();
-					Report.PrintToPrinter(1,false,0,0);
+					using(SqlConnection myPrintConnection=new SqlConnection(ConnectionStringProvider.abz()))
+					{
+						myPrintConnection.Open();
+						SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih",myPrintConnection);
+						myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
+						myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
+						SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
+
+						ReportDataSet myDataSet= new ReportDataSet();
+						Report.Load(Application.StartupPath+@"\Rapor.rpt");
+						myAdapter.Fill(myDataSet, "Table1");
+
+						// These values are spliced into the SQL text, so each must go through
+						// EscapeSqlLiteral; it doubles quotes, turning O'Neil into O''Neil.
+						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterName),"' And Tarih='",EscapeSqlLiteral(filterValue),ResourceStrings.abp(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.abp(-358115779)].ToString()),ResourceStrings.abp(-358111581)};
+						string myQuery2=string.Concat(query2);
+						myCommand.CommandText=myQuery2;
+						myCommand.Connection=myPrintConnection;
+						ReportDataSet myDataSet2=new ReportDataSet();
+						myAdapter.Fill(myDataSet2,"Table2");
+			
+						// Customers with no matching rows are skipped, so nothing is printed for them.
+						if(myDataSet2.awn().axc()!=0)
+						{
+							Report.SetDataSource(myDataSet);
+							Report.Subreports[0].SetDataSource(myDataSet2);
+							rapor.ReportSource=Report;
+							// The printer name comes from the current list row, not from RaporlarYazici.
+							Report.PrintOptions.PrinterName=myReader[ResourceStrings.abp(-358115786)].ToString();
+							Report.PrintToPrinter(1,false,0,0);
+						}
+						myPrintConnection.Close();
+						myPrintConnection.Dispose();
+						myCommand.Dispose();
+						myAdapter.Dispose();
+					}
 				}
-				myPrintConnection.Close();
-				myPrintConnection.Dispose();
-				myCommand.Dispose();
-				myAdapter.Dispose();
+				myConnection.Close();
 			}
-			myConnection.Close();
 			
 		}
 		catch(Exception ex)
@@ -247,7 +253,7 @@ public sealed class PrintReportForm : Form
 	{
 		try
 		{
-			Report.Clone();
+			Report.Close();
 			Report.Dispose();
 		}
 		catch(Exception)

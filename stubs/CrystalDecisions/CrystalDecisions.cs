@@ -78,9 +78,12 @@ namespace CrystalDecisions.CrystalReports.Engine
 			dataSource = dataSet;
 		}
 
-		public object Clone()
+		/// <summary>Unloads the layout and lets go of the data source.</summary>
+		public void Close()
 		{
-			return MemberwiseClone();
+			title = string.Empty;
+			dataSource = null;
+			subreports = new List<ReportDocument>();
 		}
 
 		public override string ToString()
