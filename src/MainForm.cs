@@ -82,10 +82,7 @@ public sealed class MainForm : Form
                 // adding a top-level form there throws. Disposing and clearing the old screen first
                 // keeps only one screen in the panel. CurrentView records the screen so a resize can
                 // rebuild it.
-                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-                {
-                    ContentPanel.Controls[i].Dispose();
-                }
+                DisposeScreens();
                 ContentPanel.Controls.Clear();
                 ChildFormOne frm1 = new ChildFormOne();
                 frm1.TopLevel = false;
@@ -107,14 +104,22 @@ public sealed class MainForm : Form
         }
     }
 
+    /// <summary>
+    /// Disposes the screens in the panel, so a removed child form does not keep its window handles.
+    /// </summary>
+    private void DisposeScreens()
+    {
+        for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
+        {
+            ContentPanel.Controls[i].Dispose();
+        }
+    }
+
     private void KullaniciIslemleri()
     {
         try
         {
-            for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-            {
-                ContentPanel.Controls[i].Dispose();
-            }
+            DisposeScreens();
             ContentPanel.Controls.Clear();
             ChildFormNine frm1 = new ChildFormNine();
             frm1.TopLevel = false;
@@ -134,10 +139,7 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajp)
             {
-                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-                {
-                    ContentPanel.Controls[i].Dispose();
-                }
+                DisposeScreens();
                 ContentPanel.Controls.Clear();
                 ChildFormEight frm1 = new ChildFormEight();
                 frm1.TopLevel = false;
@@ -302,10 +304,7 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajq)
             {
-                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-                {
-                    ContentPanel.Controls[i].Dispose();
-                }
+                DisposeScreens();
                 ContentPanel.Controls.Clear();
                 ChildFormTwo frm1 = new ChildFormTwo();
                 frm1.TopLevel = false;
@@ -356,10 +355,7 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.ajr)
             {
-                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-                {
-                    ContentPanel.Controls[i].Dispose();
-                }
+                DisposeScreens();
                 ContentPanel.Controls.Clear();
                 SecondScreenForm frm1 = new SecondScreenForm();
                 frm1.TopLevel = false;
@@ -477,10 +473,7 @@ public sealed class MainForm : Form
         {
             if (PermissionFlags.aju)
             {
-                for (int i = ContentPanel.Controls.Count - 1; i >= 0; i--)
-                {
-                    ContentPanel.Controls[i].Dispose();
-                }
+                DisposeScreens();
                 ContentPanel.Controls.Clear();
                 ChildFormFive frm1 = new ChildFormFive();
                 frm1.TopLevel = false;
