@@ -51,7 +51,7 @@ public sealed class DailyReportForm : System.Windows.Forms.Form
 			}
 			catch(Exception ex)
 			{
-				ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+				ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 			}
 	}
 	

@@ -45,7 +45,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		}
 		catch(Exception ex)
 		{
-			ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString()," Logları",DateTime.Now.ToString());
+			ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString()," Logları",DateTime.Now.ToString());
 		}
 	}
 	
@@ -78,7 +78,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 	    }
 	    catch(Exception ex)
 	   {
-	   ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+	   ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 	   }
 
 	    
@@ -95,7 +95,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 	   }
 	   catch(Exception ex)
 	   {
-	   ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+	   ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 	   }
 
 	}
@@ -117,7 +117,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		}
 		catch(Exception ex)
 		{
-			ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+			ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 		}
 		
 	}

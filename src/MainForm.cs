@@ -100,7 +100,7 @@ public sealed class MainForm : Form
         {
             // Every handler logs the message and stack trace with the window title and local time,
             // and does not rethrow, so a failure leaves the current screen as it was.
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -129,7 +129,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -157,7 +157,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -184,7 +184,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -204,7 +204,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -229,7 +229,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -256,7 +256,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
     /// <summary>
@@ -274,7 +274,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
     /// <summary>
@@ -322,7 +322,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
 
 
@@ -341,7 +341,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -372,7 +372,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
 
     }
@@ -407,7 +407,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -463,7 +463,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -490,7 +490,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -517,7 +517,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -539,7 +539,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -561,7 +561,7 @@ public sealed class MainForm : Form
         }
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
     }
 
@@ -583,7 +583,7 @@ public sealed class MainForm : Form
 
         catch (Exception exc)
         {
-            ErrorLogger.tf(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
+            ErrorLogger.Log(exc.Message + Environment.NewLine + exc.StackTrace.ToString(), this.Text, DateTime.Now.ToString());
         }
 
     }

@@ -114,7 +114,7 @@ public sealed class PrintReportForm : Form
 			}
 		}
 		catch(Exception exc)
-		{	ErrorLogger.tf(exc.Message+Environment.NewLine+exc.StackTrace.ToString(),this.Text,DateTime.Now.ToString());}
+		{	ErrorLogger.Log(exc.Message+Environment.NewLine+exc.StackTrace.ToString(),this.Text,DateTime.Now.ToString());}
 	}
 	
 	/// <summary>
@@ -156,7 +156,7 @@ public sealed class PrintReportForm : Form
 	}
 	catch(Exception ex)
 	{
-	ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+	ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 	}
 	}
 	/// <summary>
@@ -218,7 +218,7 @@ public sealed class PrintReportForm : Form
 		}
 		catch(Exception ex)
 		{
-			ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+			ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 		}
 	}
 
@@ -245,7 +245,7 @@ public sealed class PrintReportForm : Form
 		}
 		catch(Exception ex)
 		{
-			ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+			ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 		}
 	}
 

@@ -26,7 +26,7 @@ public sealed class SelectionForm : System.Windows.Forms.Form
 		}
 		catch(Exception ex)
 		{
-			ErrorLogger.tf(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
+			ErrorLogger.Log(ex.Message+Environment.NewLine+ex.StackTrace.ToString(),this.Text,DateTime.Now.ToString());
 		}
 	}
 
