@@ -39,18 +39,18 @@ internal sealed class ConfigReader
 				serverConnection=sqlserver.ToString();
 			}
 	        // A value containing "Initial", or no value at all, is replaced by the
-	        // ConnectionInfo.avs() path plus \CYTL, encoded by TextUtility.lc.
+	        // ConnectionInfo.GetServerHost() path plus \CYTL, encoded by TextUtility.EncodeSetting.
 	        if(serverConnection.IndexOf("Initial")!=-1 || serverConnection==string.Empty)
 			{
 				ConnectionInfo connectionInfo=new ConnectionInfo();
-				serverConnection=TextUtility.lc(connectionInfo.avs()+@"\CYTL",string.Empty);
+				serverConnection=TextUtility.EncodeSetting(connectionInfo.GetServerHost()+@"\CYTL",string.Empty);
 			}
 			return serverConnection;
 		}
 		catch(Exception)
 		{
 			ConnectionInfo connectionInfo=new ConnectionInfo();
-			return TextUtility.lc(connectionInfo.avs()+@"\CYTL",string.Empty);
+			return TextUtility.EncodeSetting(connectionInfo.GetServerHost()+@"\CYTL",string.Empty);
 		}
 	}
 }

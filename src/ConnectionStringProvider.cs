@@ -13,11 +13,11 @@ internal sealed class ConnectionStringProvider
 	public static string ReadSavedPassword()
 	{
 		StringBuilder password=new StringBuilder(255);
-		GetPrivateProfileString("Settings_KAVI","DBCYSERVER"+ConnectionInfo.ty,string.Empty,password,255,System.Environment.SystemDirectory+@"\Settings_GARNEMEX.ini");
+		GetPrivateProfileString("Settings_KAVI","DBCYSERVER"+ConnectionInfo.PasswordKeySuffix,string.Empty,password,255,System.Environment.SystemDirectory+@"\Settings_GARNEMEX.ini");
 		return password.ToString();
 	}
 
-	public static string abz()
+	public static string GetConnectionString()
 	{
 		return "Data Source="+TextUtility.DecodeSetting(ConfigReader.ReadConnectionSetting())+";User ID=sa;Password="+TextUtility.DecodeSetting(ReadSavedPassword());
 	}

@@ -30,7 +30,7 @@ public sealed class DailyReportForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
+			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 			{
 				myConnection.Open();
 				// The date is built without zero padding, e.g. 2024-3-5, so the database's date

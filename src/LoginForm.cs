@@ -57,9 +57,9 @@ public sealed class LoginForm : System.Windows.Forms.Form
 			if(passwordTextBox.Text!=string.Empty)
 			{		
 				// The setting goes to the system directory, not the startup folder, under a key
-				// suffixed with ConnectionInfo.ty; the value is encoded by TextUtility.lc before
-				// it is written.
-				WritePrivateProfileString("Settings_KAVI","DBCYSERVER"+ConnectionInfo.ty,TextUtility.lc(passwordTextBox.Text,string.Empty),System.Environment.SystemDirectory+@"\Settings_GARNEMEX.ini");
+				// suffixed with ConnectionInfo.PasswordKeySuffix; the value is encoded by
+				// TextUtility.EncodeSetting before it is written.
+				WritePrivateProfileString("Settings_KAVI","DBCYSERVER"+ConnectionInfo.PasswordKeySuffix,TextUtility.EncodeSetting(passwordTextBox.Text,string.Empty),System.Environment.SystemDirectory+@"\Settings_GARNEMEX.ini");
 				// The timer ticks every 1000 ms and restartTimer_Tick restarts after 15 ticks, so
 				// the application relaunches about 15 seconds after saving.
 				restartTimer.Start();

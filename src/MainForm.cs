@@ -76,7 +76,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajv)
+            if (PermissionFlags.KaraListe)
             {
                 // Child forms must have TopLevel set to false before they can be added to a panel;
                 // adding a top-level form there throws. Disposing and clearing the old screen first
@@ -137,7 +137,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajp)
+            if (PermissionFlags.MusteriIslemleri)
             {
                 DisposeScreens();
                 ContentPanel.Controls.Clear();
@@ -170,7 +170,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            using (SqlConnection sqlcon = new SqlConnection(ConnectionStringProvider.abz()))
+            using (SqlConnection sqlcon = new SqlConnection(ConnectionStringProvider.GetConnectionString()))
             {
                 sqlcon.Open();
                 SqlCommand cmd = new SqlCommand("SELECT * FROM Sube WHERE SubeId=1", sqlcon);
@@ -189,17 +189,17 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// The font is replaced only when a name is set, it differs from "Arial", and ajy is exactly
-    /// the string "true". The comparison is case-sensitive, so "True" leaves the designer font in
+    /// The font is replaced only when a name is set, it differs from "Arial", and YaziTipiAktif is
+    /// exactly the string "true". The comparison is case-sensitive, so "True" leaves the designer font in
     /// place.
     /// </summary>
     private void fntChange()
     {
         try
         {
-            if (PermissionFlags.ajx.Length != 0 && PermissionFlags.ajx.ToString() != "Arial" && PermissionFlags.ajy.ToString() == "true")
+            if (PermissionFlags.YaziTipi.Length != 0 && PermissionFlags.YaziTipi != "Arial" && PermissionFlags.YaziTipiAktif == "true")
             {
-                this.Font = new Font(PermissionFlags.ajx.ToString(), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+                this.Font = new Font(PermissionFlags.YaziTipi, 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             }
         }
         catch (Exception exc)
@@ -302,7 +302,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajq)
+            if (PermissionFlags.KurumsalMusteri)
             {
                 DisposeScreens();
                 ContentPanel.Controls.Clear();
@@ -353,7 +353,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajr)
+            if (PermissionFlags.KargoSirketi)
             {
                 DisposeScreens();
                 ContentPanel.Controls.Clear();
@@ -379,15 +379,15 @@ public sealed class MainForm : Form
 
     /// <summary>
     /// Reports open as separate windows, not in the panel, and CurrentView is left unchanged. Which
-    /// form opens depends on ConnectionInfo.tw.
+    /// form opens depends on ConnectionInfo.UseDailyReport.
     /// </summary>
     private void Raporlar_Click(object sender, EventArgs e)
     {
         try
         {
-            if (PermissionFlags.ajw)
+            if (PermissionFlags.Raporlar)
             {
-                if (ConnectionInfo.tw)
+                if (ConnectionInfo.UseDailyReport)
                 {
                     ChildFormThree frmR = new ChildFormThree();
                     frmR.Show();
@@ -471,7 +471,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.aju)
+            if (PermissionFlags.Urun)
             {
                 DisposeScreens();
                 ContentPanel.Controls.Clear();
@@ -495,7 +495,7 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// This uses the same ajw permission as the reports. The message is modal, so the updater at
+    /// This uses the same Raporlar permission as the reports. The message is modal, so the updater at
     /// the fixed path starts only after it is dismissed. If that executable is missing,
     /// Process.Start throws and the exception is only logged.
     /// </summary>
@@ -503,7 +503,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajw)
+            if (PermissionFlags.Raporlar)
             {
                 System.Windows.Forms.MessageBox.Show("Güncelleme işleminin devam etmesi için program kapatılıp açılacaktır.Lütfen işleminize adım vermek için bekleyiniz...\nİletileceğiniz site aşağıdaki gibidir;\ndestek.example\nkullancı adı destekkullanici şifre <PASSWORD>\n\n\nİşleminiz bittikten sonra program tekrar açılacaktır.", "PT : Uyarı !", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 System.Diagnostics.Process.Start("C:\\A\\up\\step1.exe");
@@ -525,7 +525,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajt)
+            if (PermissionFlags.ArayuzAyari)
             {
                 ChildFormSix frm1 = new ChildFormSix();
                 frm1.Show();
@@ -569,7 +569,7 @@ public sealed class MainForm : Form
     {
         try
         {
-            if (PermissionFlags.ajs)
+            if (PermissionFlags.Pazarlama)
             {
                 ChildFormSeven frm1 = new ChildFormSeven();
                 frm1.Show();

@@ -11,16 +11,16 @@ internal sealed class PermissionFlags
 	[DllImport("kernel32")]
 	private static extern int GetPrivateProfileString(string section, string key, string strDef, StringBuilder retVal, int size, string filePath);
 
-	public static bool ajp=ReadSetting("MusteriIslemleri")=="true";
-	public static bool ajq=ReadSetting("KurumsalMusteri")=="true";
-	public static bool ajr=ReadSetting("KargoSirketi")=="true";
-	public static bool ajs=ReadSetting("Pazarlama")=="true";
-	public static bool ajt=ReadSetting("ArayuzAyari")=="true";
-	public static bool aju=ReadSetting("Urun")=="true";
-	public static bool ajv=ReadSetting("KaraListe")=="true";
-	public static bool ajw=ReadSetting("Raporlar")=="true";
-	public static string ajx=ReadSetting("YaziTipi");
-	public static string ajy=ReadSetting("YaziTipiAktif");
+	public static bool MusteriIslemleri=ReadSetting("MusteriIslemleri")=="true";
+	public static bool KurumsalMusteri=ReadSetting("KurumsalMusteri")=="true";
+	public static bool KargoSirketi=ReadSetting("KargoSirketi")=="true";
+	public static bool Pazarlama=ReadSetting("Pazarlama")=="true";
+	public static bool ArayuzAyari=ReadSetting("ArayuzAyari")=="true";
+	public static bool Urun=ReadSetting("Urun")=="true";
+	public static bool KaraListe=ReadSetting("KaraListe")=="true";
+	public static bool Raporlar=ReadSetting("Raporlar")=="true";
+	public static string YaziTipi=ReadSetting("YaziTipi");
+	public static string YaziTipiAktif=ReadSetting("YaziTipiAktif");
 
 	public static string ReadSetting(string key)
 	{

@@ -125,7 +125,7 @@ public sealed class PrintReportForm : Form
 	{
 	try
 	{
-		using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
+		using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 		{
 			myConnection.Open();
 			SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih", myConnection);
@@ -168,14 +168,14 @@ public sealed class PrintReportForm : Form
 	{
 		try
 		{
-			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.abz()))
+			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 			{
 				myConnection.Open();
 				SqlCommand myListCommand=new SqlCommand(ResourceStrings.abp(-358115711),myConnection);
 				SqlDataReader myReader=myListCommand.ExecuteReader();
 				while(myReader.Read())
 				{
-					using(SqlConnection myPrintConnection=new SqlConnection(ConnectionStringProvider.abz()))
+					using(SqlConnection myPrintConnection=new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 					{
 						myPrintConnection.Open();
 						SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih",myPrintConnection);

@@ -6,7 +6,7 @@ internal sealed class TextUtility
 	/// <summary>
 	/// Encodes a settings value as Base64 of its UTF-8 bytes; every caller passes an empty key.
 	/// </summary>
-	public static string lc(string text,string key)
+	public static string EncodeSetting(string text,string key)
 	{
 		return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
 	}

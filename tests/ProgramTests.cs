@@ -116,7 +116,7 @@ public class ProgramTests : IDisposable
 
 	static void Sql(string text, params string[] values)
 	{
-		using (SqlConnection connection = new SqlConnection(ConnectionStringProvider.abz()))
+		using (SqlConnection connection = new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 		{
 			connection.Open();
 			SqlCommand command = new SqlCommand(text, connection);
@@ -167,10 +167,10 @@ public class ProgramTests : IDisposable
 		SavePassword(Password);
 		Sql("DELETE FROM Sube");
 		Sql("INSERT INTO Sube (SubeId, SubeAd) VALUES (1, @p0)", "Kadıköy");
-		PermissionFlags.ajx = "DejaVu Serif";
-		PermissionFlags.ajy = "true";
+		PermissionFlags.YaziTipi = "DejaVu Serif";
+		PermissionFlags.YaziTipiAktif = "true";
 		MainForm main = ShowMainForm();
-		PermissionFlags.ajy = "false";
+		PermissionFlags.YaziTipiAktif = "false";
 		Assert.Equal("Merkez / Kadıköy", main.Text);
 		Assert.Equal(Environment.MachineName + " tarafından açılmıştır", main.Controls.OfType<StatusStrip>().Single().Items[0].Text);
 		Assert.IsType<ChildFormNine>(main.ContentPanel.Controls[0]);
@@ -206,7 +206,7 @@ public class ProgramTests : IDisposable
 	public void IconWithoutPermissionSaysSo()
 	{
 		MainForm main = ShowMainForm();
-		PermissionFlags.ajv = false;
+		PermissionFlags.KaraListe = false;
 		try
 		{
 			Assert.Contains("Yetkiniz Yok !", AnswerMessageBox(() => Click(main, "pictureBox1")));
@@ -214,7 +214,7 @@ public class ProgramTests : IDisposable
 		}
 		finally
 		{
-			PermissionFlags.ajv = true;
+			PermissionFlags.KaraListe = true;
 		}
 	}
 
@@ -224,9 +224,9 @@ public class ProgramTests : IDisposable
 		MainForm main = ShowMainForm();
 		Click(main, "pctRaporlar");
 		Assert.True(Open<ChildFormFour>().Visible);
-		ConnectionInfo.tw = true;
+		ConnectionInfo.UseDailyReport = true;
 		Click(main, "pctRaporlar");
-		ConnectionInfo.tw = false;
+		ConnectionInfo.UseDailyReport = false;
 		Assert.True(Open<ChildFormThree>().Visible);
 	}
 
@@ -258,7 +258,7 @@ public class ProgramTests : IDisposable
 	[Fact]
 	public void ConnectionSettingPrefersTheBinFileAndFallsBackToTheDefault()
 	{
-		string encodedDefault = TextUtility.lc(Environment.MachineName + @"\CYTL", string.Empty);
+		string encodedDefault = TextUtility.EncodeSetting(Environment.MachineName + @"\CYTL", string.Empty);
 		string bin = Path.Combine(Application.StartupPath, "Settings_GARNEMEX.bin");
 		try
 		{
