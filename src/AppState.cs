@@ -1,4 +1,4 @@
 internal sealed class AppState
 {
-	public static int xr=0, xt=0;
+	public static int MainFormOpen=0, MainFormClosed=0;
 }

@@ -64,15 +64,15 @@ public sealed class LoginForm : System.Windows.Forms.Form
 				// the application relaunches about 15 seconds after saving.
 				restartTimer.Start();
 				SelectionForm myfrm=new SelectionForm();
-				SelectionForm.aah="Program Kapandı";
-				SelectionForm.aag="Information";
+				SelectionForm.MessageText="Program Kapandı";
+				SelectionForm.MessageTitle="Information";
 				myfrm.Show();
 			}
 			else
 			{
 				SelectionForm myfrm=new SelectionForm();
-				SelectionForm.aah="Şifre Boş Olamaz";
-				SelectionForm.aag="Information";
+				SelectionForm.MessageText="Şifre Boş Olamaz";
+				SelectionForm.MessageTitle="Information";
 				myfrm.Show();
 			}
 	    }

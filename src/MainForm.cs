@@ -222,7 +222,7 @@ public sealed class MainForm : Form
 
             gecici();
             SubeBilgisi();
-            AppState.xr = 1;
+            AppState.MainFormOpen = 1;
             tssbtnKullanici.Text = Environment.MachineName + " tarafından açılmıştır";
             KullaniciIslemleri();
             ScreenSoft();
@@ -336,8 +336,8 @@ public sealed class MainForm : Form
         try
         {
 
-            AppState.xr = 0;
-            AppState.xt = 1;
+            AppState.MainFormOpen = 0;
+            AppState.MainFormClosed = 1;
         }
         catch (Exception exc)
         {

@@ -171,7 +171,7 @@ public sealed class PrintReportForm : Form
 			using(SqlConnection myConnection=new SqlConnection(ConnectionStringProvider.GetConnectionString()))
 			{
 				myConnection.Open();
-				SqlCommand myListCommand=new SqlCommand(ResourceStrings.abp(-358115711),myConnection);
+				SqlCommand myListCommand=new SqlCommand(ResourceStrings.GetString(-358115711),myConnection);
 				SqlDataReader myReader=myListCommand.ExecuteReader();
 				while(myReader.Read())
 				{
@@ -189,7 +189,7 @@ public sealed class PrintReportForm : Form
 
 						// These values are spliced into the SQL text, so each must go through
 						// EscapeSqlLiteral; it doubles quotes, turning O'Neil into O''Neil.
-						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterName),"' And Tarih='",EscapeSqlLiteral(filterValue),ResourceStrings.abp(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.abp(-358115779)].ToString()),ResourceStrings.abp(-358111581)};
+						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterName),"' And Tarih='",EscapeSqlLiteral(filterValue),ResourceStrings.GetString(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.GetString(-358115779)].ToString()),ResourceStrings.GetString(-358111581)};
 						string myQuery2=string.Concat(query2);
 						myCommand.CommandText=myQuery2;
 						myCommand.Connection=myPrintConnection;
@@ -197,13 +197,13 @@ public sealed class PrintReportForm : Form
 						myAdapter.Fill(myDataSet2,"Table2");
 			
 						// Customers with no matching rows are skipped, so nothing is printed for them.
-						if(myDataSet2.awn().axc()!=0)
+						if(myDataSet2.SubreportTable().RowCount()!=0)
 						{
 							Report.SetDataSource(myDataSet);
 							Report.Subreports[0].SetDataSource(myDataSet2);
 							rapor.ReportSource=Report;
 							// The printer name comes from the current list row, not from RaporlarYazici.
-							Report.PrintOptions.PrinterName=myReader[ResourceStrings.abp(-358115786)].ToString();
+							Report.PrintOptions.PrinterName=myReader[ResourceStrings.GetString(-358115786)].ToString();
 							Report.PrintToPrinter(1,false,0,0);
 						}
 						myPrintConnection.Close();

@@ -12,7 +12,7 @@ public class ReportDataSet : DataSet
 		Tables.Add(new ReportTable("Table2"));
 	}
 
-	public ReportTable awn()
+	public ReportTable SubreportTable()
 	{
 		return (ReportTable)Tables["Table2"];
 	}
@@ -23,7 +23,7 @@ public class ReportDataSet : DataSet
 		{
 		}
 
-		public int axc()
+		public int RowCount()
 		{
 			return Rows.Count;
 		}

@@ -5,7 +5,7 @@ using System;
 /// </summary>
 internal sealed class ResourceStrings
 {
-	public static string abp(int id)
+	public static string GetString(int id)
 	{
 		throw new NotSupportedException("Gizli metin okunamadı: "+id);
 	}

@@ -3,13 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// A small message window. aah (the message) and aag (the title) are set after the constructor,
+/// A small message window. MessageText and MessageTitle are set after the constructor,
 /// so they are read when the form loads.
 /// </summary>
 public sealed class SelectionForm : System.Windows.Forms.Form
 {
-	public static string aah=string.Empty;
-	public static string aag=string.Empty;
+	public static string MessageText=string.Empty;
+	public static string MessageTitle=string.Empty;
 	private System.Windows.Forms.Label messageLabel;
 
 	public SelectionForm()
@@ -21,8 +21,8 @@ public sealed class SelectionForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			messageLabel.Text=aah;
-			this.Text=aag;
+			messageLabel.Text=MessageText;
+			this.Text=MessageTitle;
 		}
 		catch(Exception ex)
 		{
