@@ -49,7 +49,7 @@ public sealed class MainForm : Form
 
     private PictureBox pictureBox4;
 
-    private Timer hidemsg;
+    private Timer reopenTimer;
 
     public Panel ContentPanel;
 
@@ -209,10 +209,10 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// The order matters. gecici replaces the designer title with the branch name from cnf.ini, and
-    /// SubeBilgisi then appends the database name to it. If they were swapped, the ini value would
-    /// overwrite the database name. KullaniciIslemleri runs without a permission check, so this
-    /// screen is always the first one shown.
+    /// The order matters. ReadBranchNameFromIni replaces the designer title with the branch name
+    /// from cnf.ini, and SubeBilgisi then appends the database name to it. If they were swapped,
+    /// the ini value would overwrite the database name. KullaniciIslemleri runs without a
+    /// permission check, so this screen is always the first one shown.
     /// </summary>
     private void Anasayfa_Load(object sender, EventArgs e)
     {
@@ -220,12 +220,12 @@ public sealed class MainForm : Form
         {
             fntChange();
 
-            gecici();
+            ReadBranchNameFromIni();
             SubeBilgisi();
             AppState.MainFormOpen = 1;
             tssbtnKullanici.Text = Environment.MachineName + " tarafından açılmıştır";
             KullaniciIslemleri();
-            ScreenSoft();
+            OpenSecondScreen();
         }
         catch (Exception exc)
         {
@@ -238,7 +238,7 @@ public sealed class MainForm : Form
     /// working area of the first non-primary screen. It is owned by this form, so it closes and
     /// minimizes with it.
     /// </summary>
-    private void ScreenSoft()
+    private void OpenSecondScreen()
     {
         try
         {
@@ -264,7 +264,7 @@ public sealed class MainForm : Form
     /// buffer. If the file or key is absent, the default empty string is used and the title becomes
     /// empty.
     /// </summary>
-    private void gecici()
+    private void ReadBranchNameFromIni()
     {
         try
         {
@@ -298,7 +298,7 @@ public sealed class MainForm : Form
 
         return null;
     }
-    private void toolStripLabel1_Click(object sender, EventArgs e)
+    private void KurumsalMusteri(object sender, EventArgs e)
     {
         try
         {
@@ -412,12 +412,12 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// Runs on every tick of the hidemsg timer. After a resize has set PendingOpenFlag to 1, this
+    /// Runs on every tick of reopenTimer. After a resize has set PendingOpenFlag to 1, this
     /// reopens the screen named in CurrentView so a new child form is built at the new panel size.
     /// The flag is cleared only when a branch matches, so with an empty or unknown CurrentView it
     /// stays 1 and nothing is reopened.
     /// </summary>
-    private void anasayfaQue(object sender, EventArgs e)
+    private void reopenTimer_Tick(object sender, EventArgs e)
     {
         try
         {
@@ -430,7 +430,7 @@ public sealed class MainForm : Form
                 }
                 else if (CurrentView == "KurumsalMusteri")
                 {
-                    toolStripLabel1_Click(null, null);
+                    KurumsalMusteri(null, null);
                     PendingOpenFlag = 0;
                 }
                 else if (CurrentView == "KargoSirketi")
@@ -521,7 +521,7 @@ public sealed class MainForm : Form
         }
     }
 
-    private void arayüzAyarıToolStripMenuItem_Click(object sender, EventArgs e)
+    private void ArayuzAyari(object sender, EventArgs e)
     {
         try
         {
@@ -614,7 +614,7 @@ public sealed class MainForm : Form
         this.tssbtnKullanici = new ToolStripSplitButton();
         this.lblKargoSirketleri = new Label();
         this.pctBoxKargSirket = new PictureBox();
-        this.hidemsg = new Timer(this.components);
+        this.reopenTimer = new Timer(this.components);
         this.label5 = new Label();
         this.pictureBox2 = new PictureBox();
         this.label4 = new Label();
@@ -679,7 +679,7 @@ public sealed class MainForm : Form
         this.pctBoxKursMust.SizeMode = PictureBoxSizeMode.StretchImage;
         this.pctBoxKursMust.TabIndex = 2;
         this.pctBoxKursMust.TabStop = false;
-        this.pctBoxKursMust.Click += new EventHandler(this.toolStripLabel1_Click);
+        this.pctBoxKursMust.Click += new EventHandler(this.KurumsalMusteri);
         // 
         // label1
         // 
@@ -778,10 +778,10 @@ public sealed class MainForm : Form
         this.pctBoxKargSirket.TabStop = false;
         this.pctBoxKargSirket.Click += new EventHandler(this.KargoSirketi);
         // 
-        // hidemsg
+        // reopenTimer
         // 
-        this.hidemsg.Enabled = true;
-        this.hidemsg.Tick += new EventHandler(this.anasayfaQue);
+        this.reopenTimer.Enabled = true;
+        this.reopenTimer.Tick += new EventHandler(this.reopenTimer_Tick);
         // 
         // label5
         // 
@@ -850,7 +850,7 @@ public sealed class MainForm : Form
         this.pictureBox4.SizeMode = PictureBoxSizeMode.StretchImage;
         this.pictureBox4.TabIndex = 19;
         this.pictureBox4.TabStop = false;
-        this.pictureBox4.Click += new EventHandler(this.arayüzAyarıToolStripMenuItem_Click);
+        this.pictureBox4.Click += new EventHandler(this.ArayuzAyari);
         // 
         // label3
         // 
