@@ -21,8 +21,8 @@ public sealed class ChildFormFour : System.Windows.Forms.Form
 	{
 		try
 		{
-			PrintReportForm.filterName=plateTextBox.Text;
-			PrintReportForm.filterValue=reportDatePicker.Value.ToString("yyyy-MM-dd");
+			PrintReportForm.filterPlate=plateTextBox.Text;
+			PrintReportForm.filterDate=reportDatePicker.Value.ToString("yyyy-MM-dd");
 			PrintReportForm myfrm=new PrintReportForm();
 			myfrm.Show();
 		}

@@ -24,8 +24,8 @@ public sealed class PrintReportForm : Form
 	StringBuilder RepMusteri=new StringBuilder(255);
 	StringBuilder RepAyarlar=new StringBuilder(255);
 	StringBuilder RepYazici=new StringBuilder(255);
-	public static string filterName=string.Empty;
-	public static string filterValue=string.Empty;
+	public static string filterPlate=string.Empty;
+	public static string filterDate=string.Empty;
 
 	public PrintReportForm()
 	{
@@ -99,7 +99,7 @@ public sealed class PrintReportForm : Form
 	{
 		try
 		{
-			PrinterClass();
+			ReadPrinterSettings();
 			if(RepAyarlar.ToString()==@"Money")
 			{
 				MusteriHep();
@@ -119,7 +119,7 @@ public sealed class PrintReportForm : Form
 	
 	/// <summary>
 	/// Prints one copy of a vehicle's calls for a date to the printer named in RaporlarYazici.
-	/// filterName holds the plate and filterValue the date; a null becomes an empty string.
+	/// filterPlate holds the plate and filterDate the date; a null becomes an empty string.
 	/// </summary>
 	private void MusteriKur()
 	{
@@ -129,8 +129,8 @@ public sealed class PrintReportForm : Form
 		{
 			myConnection.Open();
 			SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih", myConnection);
-			myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
-			myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
+			myCommand.Parameters.AddWithValue("@plaka", filterPlate ?? string.Empty);
+			myCommand.Parameters.AddWithValue("@tarih", filterDate ?? string.Empty);
 			SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
 
 			ReportDataSet myDataSet= new ReportDataSet();
@@ -179,8 +179,8 @@ public sealed class PrintReportForm : Form
 					{
 						myPrintConnection.Open();
 						SqlCommand myCommand=new SqlCommand("Select * from Cagri Where Plaka=@plaka And Tarih=@tarih",myPrintConnection);
-						myCommand.Parameters.AddWithValue("@plaka", filterName ?? string.Empty);
-						myCommand.Parameters.AddWithValue("@tarih", filterValue ?? string.Empty);
+						myCommand.Parameters.AddWithValue("@plaka", filterPlate ?? string.Empty);
+						myCommand.Parameters.AddWithValue("@tarih", filterDate ?? string.Empty);
 						SqlDataAdapter myAdapter=new SqlDataAdapter(myCommand);
 
 						ReportDataSet myDataSet= new ReportDataSet();
@@ -189,7 +189,7 @@ public sealed class PrintReportForm : Form
 
 						// These values are spliced into the SQL text, so each must go through
 						// EscapeSqlLiteral; it doubles quotes, turning O'Neil into O''Neil.
-						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterName),"' And Tarih='",EscapeSqlLiteral(filterValue),ResourceStrings.GetString(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.GetString(-358115779)].ToString()),ResourceStrings.GetString(-358111581)};
+						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterPlate),"' And Tarih='",EscapeSqlLiteral(filterDate),ResourceStrings.GetString(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.GetString(-358115779)].ToString()),ResourceStrings.GetString(-358111581)};
 						string myQuery2=string.Concat(query2);
 						myCommand.CommandText=myQuery2;
 						myCommand.Connection=myPrintConnection;
@@ -234,7 +234,7 @@ public sealed class PrintReportForm : Form
 	/// Each buffer is 255 characters; longer values are cut off. A missing key gives an empty
 	/// string.
 	/// </summary>
-	private void PrinterClass()
+	private void ReadPrinterSettings()
 	{
 		try
 		{
