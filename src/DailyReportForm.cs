@@ -117,7 +117,7 @@ public sealed class DailyReportForm : System.Windows.Forms.Form
 		this.ClientSize = new System.Drawing.Size(344, 612);
 		this.Controls.Add(this.raporGorunumu);
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-		this.Name = "aj";
+		this.Name = "DailyReportForm";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Text = "Günlük Çağrı Raporu";
 		this.TopMost = true;

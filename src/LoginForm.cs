@@ -165,7 +165,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.groupBox.Controls.Add(this.passwordTextBox);
 		this.groupBox.Controls.Add(this.logoPictureBox);
 		this.groupBox.Location = new System.Drawing.Point(12, 12);
-		this.groupBox.Name = "se";
+		this.groupBox.Name = "groupBox";
 		this.groupBox.Size = new System.Drawing.Size(526, 350);
 		this.groupBox.TabIndex = 0;
 		this.groupBox.TabStop = false;
@@ -176,7 +176,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.backupButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 		this.backupButton.ForeColor = System.Drawing.Color.DarkSlateGray;
 		this.backupButton.Location = new System.Drawing.Point(6, 321);
-		this.backupButton.Name = "sd";
+		this.backupButton.Name = "backupButton";
 		this.backupButton.Size = new System.Drawing.Size(77, 23);
 		this.backupButton.TabIndex = 8;
 		this.backupButton.Text = "Yedek Al";
@@ -187,10 +187,10 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		// 
 		this.infoLabel.ForeColor = System.Drawing.Color.DarkSlateGray;
 		this.infoLabel.Location = new System.Drawing.Point(174, 16);
-		this.infoLabel.Name = "ued";
+		this.infoLabel.Name = "infoLabel";
 		this.infoLabel.Size = new System.Drawing.Size(345, 126);
 		this.infoLabel.TabIndex = 5;
-		this.infoLabel.Text = resources.GetString("ued.Text");
+		this.infoLabel.Text = resources.GetString("infoLabel.Text");
 		// 
 		// loginButton
 		// 
@@ -198,7 +198,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.loginButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 		this.loginButton.ForeColor = System.Drawing.Color.DarkSlateGray;
 		this.loginButton.Location = new System.Drawing.Point(361, 321);
-		this.loginButton.Name = "sh";
+		this.loginButton.Name = "loginButton";
 		this.loginButton.Size = new System.Drawing.Size(158, 23);
 		this.loginButton.TabIndex = 3;
 		this.loginButton.Text = "Giriş";
@@ -210,7 +210,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.passwordLabel.AutoSize = true;
 		this.passwordLabel.ForeColor = System.Drawing.Color.DarkSlateGray;
 		this.passwordLabel.Location = new System.Drawing.Point(174, 174);
-		this.passwordLabel.Name = "hat";
+		this.passwordLabel.Name = "passwordLabel";
 		this.passwordLabel.Size = new System.Drawing.Size(79, 13);
 		this.passwordLabel.TabIndex = 2;
 		this.passwordLabel.Text = "Yönetici Şifresi";
@@ -222,16 +222,16 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.passwordTextBox.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
 		this.passwordTextBox.ForeColor = System.Drawing.Color.DarkSlateGray;
 		this.passwordTextBox.Location = new System.Drawing.Point(277, 172);
-		this.passwordTextBox.Name = "haf";
+		this.passwordTextBox.Name = "passwordTextBox";
 		this.passwordTextBox.PasswordChar = '*';
 		this.passwordTextBox.Size = new System.Drawing.Size(178, 21);
 		this.passwordTextBox.TabIndex = 1;
 		// 
 		// logoPictureBox
 		// 
-		this.logoPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("har.Image")));
+		this.logoPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("logoPictureBox.Image")));
 		this.logoPictureBox.Location = new System.Drawing.Point(15, 19);
-		this.logoPictureBox.Name = "har";
+		this.logoPictureBox.Name = "logoPictureBox";
 		this.logoPictureBox.Size = new System.Drawing.Size(128, 128);
 		this.logoPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 		this.logoPictureBox.TabIndex = 0;
@@ -255,7 +255,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
-		this.Name = "af";
+		this.Name = "LoginForm";
 		this.ShowInTaskbar = false;
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Text = "Admin Girişi";

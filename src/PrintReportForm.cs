@@ -65,7 +65,7 @@ public sealed class PrintReportForm : Form
 		this.rapor.DisplayGroupTree = false;
 		this.rapor.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.rapor.Location = new System.Drawing.Point(0, 0);
-		this.rapor.Name = "raporGorunumu";
+		this.rapor.Name = "rapor";
 		this.rapor.SelectionFormula = "";
 		this.rapor.ShowGroupTreeButton = false;
 		this.rapor.Size = new System.Drawing.Size(344, 612);
@@ -79,7 +79,7 @@ public sealed class PrintReportForm : Form
 		this.ClientSize = new System.Drawing.Size(344, 612);
 		this.Controls.Add(this.rapor);
 		this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-		this.Name = "ak";
+		this.Name = "PrintReportForm";
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 		this.Text = "Günlük Çağrı Raporu";
 		this.TopMost = true;

@@ -104,8 +104,8 @@ public class ProgramTests : IDisposable
 		using (LoginForm login = new LoginForm())
 		{
 			login.Show();
-			Find<TextBox>(login, "haf").Text = password;
-			Click(login, "sh");
+			Find<TextBox>(login, "passwordTextBox").Text = password;
+			Click(login, "loginButton");
 		}
 	}
 
@@ -156,7 +156,7 @@ public class ProgramTests : IDisposable
 	{
 		LoginForm login = new LoginForm();
 		login.Show();
-		Click(login, "sd");
+		Click(login, "backupButton");
 		Assert.True(login.IsDisposed);
 		Assert.True(Open<ChildFormFour>().Visible);
 	}
