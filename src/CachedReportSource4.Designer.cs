@@ -53,7 +53,7 @@ public sealed class CachedReportSource4 : global::System.ComponentModel.Componen
 	public ReportDocument CreateReport()
 	{
 		CachedReportDocument2 report = new CachedReportDocument2();
-		((global::System.ComponentModel.Component)report).Site = Site;
+		report.Site = Site;
 		return report;
 	}
 

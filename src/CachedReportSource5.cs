@@ -62,7 +62,6 @@ public sealed class CachedReportSource5 : Component, CrystalDecisions.ReportSour
   /// </summary>
   public	string GetCustomizedCacheKey(RequestContext request)
   {
-    string key = null;
-    return key;
+    return null;
   }
 }

@@ -242,7 +242,6 @@ public sealed class MainForm : Form
     {
         try
         {
-            Screen[] allScreens = Screen.AllScreens;
             if (Screen.AllScreens.Length > 1)
             {
                 SecondScreenForm frm1 = new SecondScreenForm();
@@ -291,8 +290,7 @@ public sealed class MainForm : Form
         {
             if (!item.Primary)
             {
-                Screen scx = item;
-                return scx;
+                return item;
             }
         }
 

@@ -190,8 +190,7 @@ public sealed class PrintReportForm : Form
 						// These values are spliced into the SQL text, so each must go through
 						// EscapeSqlLiteral; it doubles quotes, turning O'Neil into O''Neil.
 						string [] query2={"Select * from Cagri Where Plaka='",EscapeSqlLiteral(filterPlate),"' And Tarih='",EscapeSqlLiteral(filterDate),ResourceStrings.GetString(-358115621),EscapeSqlLiteral(myReader[ResourceStrings.GetString(-358115779)].ToString()),ResourceStrings.GetString(-358111581)};
-						string myQuery2=string.Concat(query2);
-						myCommand.CommandText=myQuery2;
+						myCommand.CommandText=string.Concat(query2);
 						myCommand.Connection=myPrintConnection;
 						ReportDataSet myDataSet2=new ReportDataSet();
 						myAdapter.Fill(myDataSet2,"Table2");
