@@ -22,7 +22,7 @@ public sealed class PrintReportForm : Form
 	// </summary>
 	private System.ComponentModel.IContainer components = null;
 	StringBuilder RepMusteri=new StringBuilder(255);
-	StringBuilder RepAyarlar=new StringBuilder(255);
+	StringBuilder RepYazdir=new StringBuilder(255);
 	StringBuilder RepYazici=new StringBuilder(255);
 	public static string filterPlate=string.Empty;
 	public static string filterDate=string.Empty;
@@ -100,7 +100,7 @@ public sealed class PrintReportForm : Form
 		try
 		{
 			ReadPrinterSettings();
-			if(RepAyarlar.ToString()==@"Money")
+			if(RepYazdir.ToString()==@"Money")
 			{
 				MusteriHep();
 			}
@@ -238,7 +238,7 @@ public sealed class PrintReportForm : Form
 		try
 		{
 			GetPrivateProfileString("Settings_GARNEMEX","RaporlarMusteri",string.Empty,RepMusteri,255,Application.StartupPath+@"\Settings_GARNEMEX.ini");
-			GetPrivateProfileString("Settings_GARNEMEX","RaporlarYazdir",string.Empty,RepAyarlar,255,Application.StartupPath+@"\Settings_GARNEMEX.ini");
+			GetPrivateProfileString("Settings_GARNEMEX","RaporlarYazdir",string.Empty,RepYazdir,255,Application.StartupPath+@"\Settings_GARNEMEX.ini");
 			GetPrivateProfileString("Settings_GARNEMEX","RaporlarYazici",string.Empty,RepYazici,255,Application.StartupPath+@"\Settings_GARNEMEX.ini");
 	
 		}
